@@ -1,4 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 // The engine stand-in keeps one static scene, as the engine does.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class GameTests
+{
+    public GameTests()
+    {
+        SceneManager.sceneLoaded = Scenes.Build;
+        SceneManager.LoadScene(1);
+    }
+
+    static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
+
+    [Fact]
+    public void PlayLoadsSceneOneWhateverTheIndex()
+    {
+        SceneManager.LoadScene(0);
+        Find<ButtonHandler>("Play").LoadSceneByIndex(3);
+        Assert.Equal(1, SceneManager.loadedBuildIndex);
+    }
+
+    [Fact]
+    public void TriggerDialogueNeedsTheScenesManager()
+    {
+        var trigger = Find<DialogueTrigger>("Dialogue");
+        trigger.TriggerDialogue();
+        GameObject.Find("DialogueManager").SetActive(false);
+        Assert.Throws<NullReferenceException>(trigger.TriggerDialogue);
+    }
+
+    [Fact]
+    public void IconPreviewMakesOneChildImagePerSpriteInOrder()
+    {
+        var strip = GameObject.Find("Recipes").transform;
+        Assert.Equal(strip.GetComponent<IconPreview>().icons, strip.Cast<Transform>().Select(icon => icon.GetComponent<UnityEngine.UI.Image>().sprite));
+    }
+
+    [Fact]
+    public void DragLiftsTheItemToTheTopAndFollowsTheMouse()
+    {
+        var drag = Find<DragHandler>("Milk");
+        drag.OnBeginDrag(new PointerEventData());
+        Assert.Same(drag.transform.root, drag.transform.parent);
+        Input.mousePosition = new Vector3(7, 9, 0);
+        drag.OnDrag(new PointerEventData());
+        Assert.Equal(Input.mousePosition, drag.transform.position);
+    }
+
+    [Theory]
+    [InlineData("bowl2", "Sugar", "Eggs")]
+    [InlineData("bowl3", "Sugar", "Eggs", "Milk")]
+    [InlineData("bowl4", "Flour", "Sugar", "Milk", "Eggs")]
+    [InlineData("bowl5", "Flour", "Sugar", "Milk", "Eggs", "Chocolate")]
+    [InlineData("bowl6", "Flour", "Sugar", "Milk", "Eggs", "Chocolate", "Butter")]
+    public void TheBowlShowsTheRecipesPicture(string picture, params string[] ingredients)
+    {
+        foreach (var name in ingredients)
+        {
+            Scenes.Drop(name, "BOWL");
+        }
+        Assert.Equal(picture, Find<UnityEngine.UI.Image>("BOWL").sprite.name);
+    }
+
+    [Fact]
+    public void ReleaseSnapsBackStaysOnAnIngredientOrGoesIntoTheBowl()
+    {
+        var milk = GameObject.Find("Milk");
+        var start = milk.transform.position;
+        Scenes.Drop("Milk", "Table");
+        Assert.Equal(start, milk.transform.position);
+        Scenes.Drop("Milk", "Eggs");
+        Assert.Equal(GameObject.Find("Eggs").transform.position, milk.transform.position);
+        Scenes.Drop("Milk", "BOWL");
+        Assert.False(milk.activeSelf);
+    }
+
+    [Fact]
+    public void SpoonInTheBowlLoadsSceneTwoAndGoesBack()
+    {
+        var spoon = GameObject.Find("Spoon");
+        var start = spoon.transform.position;
+        Scenes.Drop("Spoon", "BOWL");
+        Assert.Equal(2, SceneManager.loadedBuildIndex);
+        Assert.True(spoon.activeSelf);
+        Assert.Equal(start, spoon.transform.position);
+    }
+
+    [Fact]
+    public void CheckOvenPrintsYeeey()
+    {
+        SceneManager.LoadScene(2);
+        var output = new StringWriter();
+        Console.SetOut(output);
+        Find<OvenController>("Oven").CheckOven();
+        Assert.Equal("YEEEEY!", output.ToString().Trim());
+    }
+}

@@ -1,7 +1,6 @@
-// Stand-in for the Unity engine, which cannot run here: only the members that the game's scripts
-// call, doing what the scripts rely on, so that they run as plain .NET. The host (the example, a
-// test) plays the engine's part: it builds the scene, sends the messages and moves the mouse.
+// Stand-in for the Unity engine: the members that the scripts call. The host plays the engine's part.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -10,16 +9,14 @@ namespace UnityEngine
 {
     public class Object
     {
-        public static T FindObjectOfType<T>() where T : Component
-        {
-            return GameObject.scene.Where(o => o.activeSelf).Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
-        }
+        public static T FindObjectOfType<T>() where T : Component =>
+            GameObject.scene.Where(o => o.activeSelf).Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
     }
 
     public class GameObject : Object
     {
-        internal static readonly List<GameObject> scene = new List<GameObject>();
-        readonly List<Component> components = new List<Component>();
+        internal static readonly List<GameObject> scene = new();
+        readonly List<Component> components = new();
         public string name;
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
@@ -39,23 +36,18 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>()
-        {
-            return components.OfType<T>().FirstOrDefault();
-        }
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        public void SetActive(bool value)
-        {
-            activeSelf = value;
-        }
+        public void SetActive(bool value) => activeSelf = value;
 
-        // Calls the named method, public or not, on each MonoBehaviour of this object.
+        public static GameObject Find(string name) => scene.Find(o => o.activeSelf && o.name == name);
+
         public void SendMessage(string methodName, object value = null)
         {
             foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
             {
                 MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                method?.Invoke(behaviour, method.GetParameters().Length == 0 ? null : new[] { value });
+                method?.Invoke(behaviour, value == null ? null : new[] { value });
             }
         }
     }
@@ -67,24 +59,18 @@ namespace UnityEngine
         public string name => gameObject.name;
         public string tag => gameObject.tag;
 
-        public T GetComponent<T>()
-        {
-            return gameObject.GetComponent<T>();
-        }
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
     public class MonoBehaviour : Component
     {
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
+        public static void print(object message) => Debug.Log(message);
     }
 
-    public class Transform : Component
+    public class Transform : Component, IEnumerable
     {
         public Vector3 position;
-        Transform parent;
+        public Transform parent { get; private set; }
         public Transform root => parent == null ? this : parent.root;
 
         public void SetParent(Transform newParent)
@@ -94,6 +80,8 @@ namespace UnityEngine
                 parent = newParent;
             }
         }
+
+        public IEnumerator GetEnumerator() => GameObject.scene.Select(o => o.transform).Where(t => t.parent == this).GetEnumerator();
     }
 
     public class RectTransform : Transform { }
@@ -102,46 +90,29 @@ namespace UnityEngine
 
     public record struct Vector3(float x, float y, float z);
 
-    // The game's art is not here: a sprite is a blank placeholder with a name.
-    public class Sprite
-    {
-        public string name;
-    }
+    public class Sprite { public string name; }
 
     public class SerializeField : Attribute { }
 
-    public class TextAreaAttribute : Attribute
-    {
-        public TextAreaAttribute(int minLines, int maxLines) { }
-    }
+    public class TextAreaAttribute : Attribute { public TextAreaAttribute(int minLines, int maxLines) { } }
 
     public static class Input
     {
         public static Vector3 mousePosition;
-        // The mouse button released in this frame, set by the host; -1 for none.
         public static int releasedButton = -1;
 
-        public static bool GetMouseButtonUp(int button)
-        {
-            return button == releasedButton;
-        }
+        public static bool GetMouseButtonUp(int button) => button == releasedButton;
     }
 
     public static class Debug
     {
-        public static void Log(object message)
-        {
-            Console.WriteLine(message);
-        }
+        public static void Log(object message) => Console.WriteLine(message);
     }
 }
 
 namespace UnityEngine.UI
 {
-    public class Image : Component
-    {
-        public Sprite sprite;
-    }
+    public class Image : Component { public Sprite sprite; }
 
     public class Button : Component { }
 }
@@ -150,29 +121,24 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData { }
 
-    public interface IBeginDragHandler
-    {
-        void OnBeginDrag(PointerEventData eventData);
-    }
+    public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
 
-    public interface IDragHandler
-    {
-        void OnDrag(PointerEventData eventData);
-    }
+    public interface IDragHandler { void OnDrag(PointerEventData eventData); }
 }
 
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        // The build index of the scene loaded last, for the host to read; -1 before any.
         public static int loadedBuildIndex { get; private set; } = -1;
+        public static Action<int> sceneLoaded;
 
         public static void LoadScene(int sceneBuildIndex)
         {
             GameObject.scene.Clear();
             loadedBuildIndex = sceneBuildIndex;
             Console.WriteLine("Loaded scene " + sceneBuildIndex);
+            sceneLoaded?.Invoke(sceneBuildIndex);
         }
     }
 }
