@@ -1,4 +1,4 @@
-// Plays the Unity engine's part: builds each scene as the editor holds it, then plays as a player.
+// Plays the Unity engine's part and a player's.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -9,21 +9,21 @@ using UnityEngine.UI;
 
 SceneManager.sceneLoaded = Scenes.Build;
 SceneManager.LoadScene(0);
-GameObject.Find("Play").GetComponent<ButtonHandler>().LoadSceneByIndex(1);
-GameObject.Find("Dialogue").GetComponent<DialogueTrigger>().TriggerDialogue();
+Scenes.Find<ButtonHandler>("Play").LoadSceneByIndex(1);
+Scenes.Find<DialogueTrigger>("Dialogue").TriggerDialogue();
 foreach (Transform icon in GameObject.Find("Recipes").transform)
 {
-    Console.WriteLine($"Recipe strip: {icon.name} {icon.GetComponent<Image>().sprite.name}");
+    Console.WriteLine($"Recipe: {icon.name} {icon.GetComponent<Image>().sprite.name}");
 }
 foreach (string name in args)
 {
     Scenes.Drop(name, "Table");
-    Console.WriteLine($"{name} over the table: back at {GameObject.Find(name).transform.position}");
+    Console.WriteLine($"{name} on the table: at {GameObject.Find(name).transform.position}");
     Scenes.Drop(name, "BOWL");
-    Console.WriteLine($"{name} in the BOWL: it shows {GameObject.Find("BOWL").GetComponent<Image>().sprite.name}");
+    Console.WriteLine($"{name} in the BOWL: {Scenes.Find<Image>("BOWL").sprite.name}");
 }
 Scenes.Drop("Spoon", "BOWL");
-GameObject.Find("Oven").GetComponent<OvenController>().CheckOven();
+Scenes.Find<OvenController>("Oven").CheckOven();
 
 public static class Scenes
 {
@@ -79,16 +79,17 @@ public static class Scenes
 
     public static FieldInfo Field(object target, string name) => target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
 
+    public static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
+
     public static void Drop(string name, string target)
     {
-        var item = GameObject.Find(name);
         var over = GameObject.Find(target);
-        var drag = item.GetComponent<DragHandler>();
+        var drag = Find<DragHandler>(name);
         drag.OnBeginDrag(new PointerEventData());
         Input.mousePosition = over.transform.position;
         drag.OnDrag(new PointerEventData());
         Input.releasedButton = 0;
-        item.SendMessage("OnTriggerStay2D", over.GetComponent<Collider2D>());
+        drag.gameObject.SendMessage("OnTriggerStay2D", over.GetComponent<Collider2D>());
         Input.releasedButton = -1;
     }
 }

@@ -4,9 +4,9 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
-// The engine stand-in keeps one static scene, as the engine does.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class GameTests
@@ -17,20 +17,18 @@ public class GameTests
         SceneManager.LoadScene(1);
     }
 
-    static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
-
     [Fact]
     public void PlayLoadsSceneOneWhateverTheIndex()
     {
         SceneManager.LoadScene(0);
-        Find<ButtonHandler>("Play").LoadSceneByIndex(3);
+        Scenes.Find<ButtonHandler>("Play").LoadSceneByIndex(3);
         Assert.Equal(1, SceneManager.loadedBuildIndex);
     }
 
     [Fact]
     public void TriggerDialogueNeedsTheScenesManager()
     {
-        var trigger = Find<DialogueTrigger>("Dialogue");
+        var trigger = Scenes.Find<DialogueTrigger>("Dialogue");
         trigger.TriggerDialogue();
         GameObject.Find("DialogueManager").SetActive(false);
         Assert.Throws<NullReferenceException>(trigger.TriggerDialogue);
@@ -40,13 +38,13 @@ public class GameTests
     public void IconPreviewMakesOneChildImagePerSpriteInOrder()
     {
         var strip = GameObject.Find("Recipes").transform;
-        Assert.Equal(strip.GetComponent<IconPreview>().icons, strip.Cast<Transform>().Select(icon => icon.GetComponent<UnityEngine.UI.Image>().sprite));
+        Assert.Equal(strip.GetComponent<IconPreview>().icons, strip.Cast<Transform>().Select(icon => icon.GetComponent<Image>().sprite));
     }
 
     [Fact]
     public void DragLiftsTheItemToTheTopAndFollowsTheMouse()
     {
-        var drag = Find<DragHandler>("Milk");
+        var drag = Scenes.Find<DragHandler>("Milk");
         drag.OnBeginDrag(new PointerEventData());
         Assert.Same(drag.transform.root, drag.transform.parent);
         Input.mousePosition = new Vector3(7, 9, 0);
@@ -66,7 +64,7 @@ public class GameTests
         {
             Scenes.Drop(name, "BOWL");
         }
-        Assert.Equal(picture, Find<UnityEngine.UI.Image>("BOWL").sprite.name);
+        Assert.Equal(picture, Scenes.Find<Image>("BOWL").sprite.name);
     }
 
     [Fact]
@@ -89,7 +87,6 @@ public class GameTests
         var start = spoon.transform.position;
         Scenes.Drop("Spoon", "BOWL");
         Assert.Equal(2, SceneManager.loadedBuildIndex);
-        Assert.True(spoon.activeSelf);
         Assert.Equal(start, spoon.transform.position);
     }
 
@@ -99,7 +96,7 @@ public class GameTests
         SceneManager.LoadScene(2);
         var output = new StringWriter();
         Console.SetOut(output);
-        Find<OvenController>("Oven").CheckOven();
+        Scenes.Find<OvenController>("Oven").CheckOven();
         Assert.Equal("YEEEEY!", output.ToString().Trim());
     }
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public static T FindObjectOfType<T>() where T : Component =>
+        public static T FindObjectOfType<T>() =>
             GameObject.scene.Where(o => o.activeSelf).Select(o => o.GetComponent<T>()).FirstOrDefault(c => c != null);
     }
 
@@ -17,8 +17,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> scene = new();
         readonly List<Component> components = new();
-        public string name;
-        public string tag = "Untagged";
+        public string name, tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
 
@@ -31,7 +30,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { gameObject = this };
+            var component = new T { gameObject = this };
             components.Add(component);
             return component;
         }
@@ -46,7 +45,7 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
             {
-                MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                var method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 method?.Invoke(behaviour, value == null ? null : new[] { value });
             }
         }
@@ -130,7 +129,7 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        public static int loadedBuildIndex { get; private set; } = -1;
+        public static int loadedBuildIndex = -1;
         public static Action<int> sceneLoaded;
 
         public static void LoadScene(int sceneBuildIndex)
