@@ -24,6 +24,9 @@ public class DialogueManager : MonoBehaviour
     public void StartDialogue(Dialogue01 dialogue)
     {
         Debug.Log(dialogue.sentences);
+        sentences.Clear();
+        foreach (string sentence in dialogue.sentences)
+            sentences.Enqueue(sentence);
 
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -26,11 +27,17 @@ public class GameTests
     }
 
     [Fact]
-    public void TriggerDialogueNeedsTheScenesManager()
+    public void TriggerDialogueFillsTheScenesManagerOrThrowsWithoutOne()
     {
         var trigger = Scenes.Find<DialogueTrigger>("Dialogue");
-        trigger.TriggerDialogue();
-        GameObject.Find("DialogueManager").SetActive(false);
+        var manager = Scenes.Find<DialogueManager>("DialogueManager");
+        foreach (var sentences in new[] { new[] { "Hi", "Cook" }, new[] { "Bye" } })
+        {
+            trigger.dialogue.sentences = sentences;
+            trigger.TriggerDialogue();
+            Assert.Equal(sentences, (Queue<string>)Scenes.Field(manager, "sentences").GetValue(manager));
+        }
+        manager.gameObject.SetActive(false);
         Assert.Throws<NullReferenceException>(trigger.TriggerDialogue);
     }
 
