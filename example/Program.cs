@@ -18,7 +18,7 @@ foreach (Transform icon in GameObject.Find("Recipes").transform)
 foreach (string name in args)
 {
     Scenes.Drop(name, "Table");
-    Console.WriteLine($"{name} on the table: at {GameObject.Find(name).transform.position}");
+    Console.WriteLine($"{name} on the table: {GameObject.Find(name).transform.position}");
     Scenes.Drop(name, "BOWL");
     Console.WriteLine($"{name} in the BOWL: {Scenes.Find<Image>("BOWL").sprite.name}");
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members that the scripts call. The host plays the engine's part.
+// Stand-in for the Unity engine: the members that the scripts call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -39,13 +39,13 @@ namespace UnityEngine
 
         public void SetActive(bool value) => activeSelf = value;
 
-        public static GameObject Find(string name) => scene.Find(o => o.activeSelf && o.name == name);
+        public static GameObject Find(string name) => scene.Find(o => o.name == name);
 
         public void SendMessage(string methodName, object value = null)
         {
             foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
             {
-                var method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                var method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic);
                 method?.Invoke(behaviour, value == null ? null : new[] { value });
             }
         }
@@ -70,15 +70,9 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Transform parent { get; private set; }
-        public Transform root => parent == null ? this : parent.root;
+        public Transform root => parent?.root ?? this;
 
-        public void SetParent(Transform newParent)
-        {
-            if (newParent != this)
-            {
-                parent = newParent;
-            }
-        }
+        public void SetParent(Transform newParent) => parent = newParent;
 
         public IEnumerator GetEnumerator() => GameObject.scene.Select(o => o.transform).Where(t => t.parent == this).GetEnumerator();
     }
