@@ -89,7 +89,9 @@ public static class Scenes
         Input.mousePosition = over.transform.position;
         drag.OnDrag(new PointerEventData());
         Input.releasedButton = 0;
-        drag.gameObject.SendMessage("OnTriggerStay2D", over.GetComponent<Collider2D>());
+        drag.gameObject.SendMessage("Update");
         Input.releasedButton = -1;
+        drag.gameObject.SendMessage("FixedUpdate");
+        drag.gameObject.SendMessage("OnTriggerStay2D", over.GetComponent<Collider2D>());
     }
 }

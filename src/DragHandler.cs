@@ -9,6 +9,7 @@ public class DragHandler : MonoBehaviour, IBeginDragHandler, IDragHandler
 {
     public Recipient recipient;
     Vector3 startPosition;
+    bool releasing, released;
 
     
     public void OnBeginDrag(PointerEventData eventData)
@@ -29,12 +30,23 @@ public class DragHandler : MonoBehaviour, IBeginDragHandler, IDragHandler
 
     }
 
+    void Update()
+    {
+        releasing |= Input.GetMouseButtonUp(0);
+    }
+
+    void FixedUpdate()
+    {
+        released = releasing;
+        releasing = false;
+    }
+
     private void OnTriggerStay2D(Collider2D other)
     {
 
-        // Fires only on the frame the button is released while overlapping the object named
+        // Fires only on the physics step after a release while overlapping the object named
         // exactly "BOWL".
-        if (Input.GetMouseButtonUp(0) && other.name == ("BOWL"))
+        if (released && other.name == ("BOWL"))
         {
 
             if (this.name == ("Spoon"))
@@ -51,7 +63,7 @@ public class DragHandler : MonoBehaviour, IBeginDragHandler, IDragHandler
             }
 
         }
-        else if (Input.GetMouseButtonUp(0) && other.name != ("BOWL") && other.tag != ("Ingredients"))
+        else if (released && other.name != ("BOWL") && other.tag != ("Ingredients"))
         {
 
 
